@@ -1,0 +1,10 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace BugTracking.Views.Home
+{
+    public partial class Ticket : System.Web.Mvc.ViewPage
+    {
+    }
+}
