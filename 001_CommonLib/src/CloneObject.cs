@@ -9,20 +9,24 @@ namespace CommonLib
     public class CloneObject
     {
         /// <summary>
-        /// Reads properties from the runtime type of toClone, which may be a subclass of T.
+        /// Copies each public, settable, non-indexed property that T has, also from a subclass of T.
         /// </summary>
         public static T Clone<T>(T toClone)where T : new()
         {
             var result = new T();
             //get all pubic property info
-            PropertyInfo[] propertyInfos = toClone.GetType().GetProperties();
+            PropertyInfo[] propertyInfos = typeof(T).GetProperties();
             foreach(PropertyInfo pInfo in propertyInfos)
             {
+                //skip indexers and get-only properties such as Error and HasErrors
+                if (pInfo.GetSetMethod() == null || pInfo.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
                 //get corresponding property info from new instance
                 PropertyInfo addinPropInfo = result.GetType().GetProperty(pInfo.Name);
                 // Copies references only, so collections and nested objects are shared with the
-                // source. The target's runtime type must also have a public setter for each
-                // readable property.
+                // source.
                 addinPropInfo.SetValue(result, pInfo.GetValue(toClone, null), null);
             }
             return result;

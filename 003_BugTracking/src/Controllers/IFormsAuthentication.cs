@@ -10,4 +10,20 @@ namespace BugTracking.Controllers
         void SetAuthCookie(string userName, bool createPersistentCookie);
         void SignOut();
     }
+
+    /// <summary>
+    /// IFormsAuthentication over System.Web.Security.FormsAuthentication.
+    /// </summary>
+    public class FormsAuthenticationService : IFormsAuthentication
+    {
+        public void SetAuthCookie(string userName, bool createPersistentCookie)
+        {
+            FormsAuthentication.SetAuthCookie(userName, createPersistentCookie);
+        }
+
+        public void SignOut()
+        {
+            FormsAuthentication.SignOut();
+        }
+    }
 }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="BugTracking.MvcApplication" Language="C#" %>
