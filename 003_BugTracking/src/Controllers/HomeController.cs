@@ -18,7 +18,10 @@ namespace BugTracking.Controllers
             ViewData["Message"] = "Welcome to ASP.NET MVC Bugtracker !";
 
             //Retrieve the tickets and populate them in the view.
-            return View(new BtServiceClient().GetTickets());
+            using (BtServiceClient btService = new BtServiceClient())
+            {
+                return View(btService.GetTickets());
+            }
         }
 
         public ActionResult About()
@@ -64,13 +67,20 @@ namespace BugTracking.Controllers
                     throw new System.InvalidOperationException();
                 }
 
-                BtServiceClient btService = new BtServiceClient();
-                // The service takes an array by ref, so the single ticket is wrapped in one.
-                Ticket[] tickets = { ticket };
-                btService.PersistTickets(ref tickets);
+                using (BtServiceClient btService = new BtServiceClient())
+                {
+                    // The service takes an array by ref, so the single ticket is wrapped in one.
+                    Ticket[] tickets = { ticket };
+                    btService.PersistTickets(ref tickets);
+                }
             }
-            catch
+            catch (System.Exception e)
             {
+                // A failed save added no model error, so its message is shown on the form.
+                if (ViewData.ModelState.IsValid)
+                {
+                    ViewData.ModelState.AddModelError("_FORM", e.Message);
+                }
                 // The private fields are empty on every new request, so the lists are fetched
                 // again here.
                 this.LoadSelectionLists();
@@ -90,9 +100,11 @@ namespace BugTracking.Controllers
         //Retrieve the necessary lookup lists from the BtService.
         private void LoadSelectionLists()
         {
-            BtServiceClient proxy = new BtServiceClient();
-            _userList = proxy.GetUserList();
-            _ticketTypeList = proxy.GetTicketTypeList();
+            using (BtServiceClient proxy = new BtServiceClient())
+            {
+                _userList = proxy.GetUserList();
+                _ticketTypeList = proxy.GetTicketTypeList();
+            }
         }
     }
 }
