@@ -24,10 +24,10 @@ namespace CommonLib
                     continue;
                 }
                 //get corresponding property info from new instance
-                PropertyInfo addinPropInfo = result.GetType().GetProperty(pInfo.Name);
+                PropertyInfo resultPropInfo = result.GetType().GetProperty(pInfo.Name);
                 // Copies references only, so collections and nested objects are shared with the
                 // source.
-                addinPropInfo.SetValue(result, pInfo.GetValue(toClone, null), null);
+                resultPropInfo.SetValue(result, pInfo.GetValue(toClone, null), null);
             }
             return result;
         }
